@@ -1,0 +1,17 @@
+namespace Lantelin.Cloud.Core.Class.PTS;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.teleadress.se")]
+public enum SecretListing {
+    
+    YES,
+    
+    NO,
+    
+    [System.Xml.Serialization.XmlEnumAttribute("0")]
+    Item0,
+    
+    [System.Xml.Serialization.XmlEnumAttribute("1")]
+    Item1,
+}
