@@ -1,6 +1,7 @@
 /*
- * Attributes that tag members with licensing data (a product with a count and unit), a chart type
- * that is allowed, and a report filter name together with whether that filter must be set.
+ * Attributes that tag members with licensing data (a license with name, price and note, a product
+ * with a count and unit), a chart type that is allowed, and a report filter name together with
+ * whether that filter must be set.
  */
 using System;
 using System.Linq;
@@ -31,6 +32,27 @@ namespace Lantelin.Cloud.Core.Types
 
 
 
+    }
+
+
+    /// <summary>
+    /// Display name, price and optional note of a license.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public class LicenseAttribute : Attribute
+    {
+        public string Name { get; private set; }
+
+        public int Price { get; private set; }
+
+        public string Note { get; private set; }
+
+        public LicenseAttribute(string Name, int Price, string Note = "")
+        {
+            this.Name = Name;
+            this.Price = Price;
+            this.Note = Note;
+        }
     }
 
 
