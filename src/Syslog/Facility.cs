@@ -1,7 +1,7 @@
 namespace Lantelin.Cloud.Core.Syslog
 {
     /// <summary>
-    /// Syslog facility codes; Local0 is 10 here, not the standard value 16.
+    /// Syslog facility codes; Local0 to Local7 are the standard values 16 to 23.
     /// </summary>
     public enum Facility
     {
@@ -16,20 +16,20 @@ namespace Lantelin.Cloud.Core.Syslog
         UUCP = 8,
         Cron = 9,
         //Local use 0
-        Local0 = 10,
+        Local0 = 16,
         //Local use 1
-        Local1 = 11,
+        Local1 = 17,
         //Local use 2
-        Local2 = 12,
+        Local2 = 18,
         //Local use 3
-        Local3 = 13,
+        Local3 = 19,
         //Local use 4
-        Local4 = 14,
+        Local4 = 20,
         //Local use 5
-        Local5 = 15,
+        Local5 = 21,
         //Local use 6
-        Local6 = 16,
+        Local6 = 22,
         //Local use 7
-        Local7 = 17
+        Local7 = 23
     }
 }
