@@ -1,6 +1,9 @@
+using System;
 using System.Text.Json;
 using Lantelin.Cloud.Core.Class;
+using Lantelin.Cloud.Core.Class.ClickToCall;
 using Lantelin.Cloud.Core.Class.MqttButton;
+using Lantelin.Cloud.Core.Class.MqttButton.Lora;
 using Xunit;
 
 namespace Lantelin.Cloud.Core.Tests
@@ -21,6 +24,25 @@ namespace Lantelin.Cloud.Core.Tests
             Assert.Equal(2, info.Inputs[0].EventCnt);
             Assert.Null(info.Cloud);
             Assert.Null(info.ActReasons);
+        }
+
+        [Fact]
+        public void LoraUplinkBindsKeys()
+        {
+            var uplink = JsonSerializer.Deserialize<Uplink>("{\"devEUI\":\"a1b2\",\"rssi\":-90,\"battery\":95,\"deviceName\":\"Knapp\"}");
+
+            Assert.Equal(("a1b2", (short)-90, (byte?)95, "Knapp"), (uplink.devEUI, uplink.rssi, uplink.battery, uplink.deviceName));
+            Assert.Null(uplink.button);
+        }
+
+        [Fact]
+        public void ClickToCallMessageAsJson()
+        {
+            var json = new MessagePayLoad { Sender = "Åsa <x>", Type = MessageType.Error, Progress = ProgressType.DialOut, CallId = Guid.Empty }.ToJson();
+
+            Assert.Contains("\"Sender\":\"Åsa <x>\"", json);
+            Assert.Contains("\"Type\":4,\"Progress\":3", json);
+            Assert.Contains("\"CallId\":\"00000000-0000-0000-0000-000000000000\"", json);
         }
 
         [Fact]
