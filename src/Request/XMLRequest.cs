@@ -461,7 +461,7 @@ namespace Lantelin.Cloud.Core.Request
             {
                 // Errors are only logged, never rethrown; with a null logger they are dropped.
                 if (logger !=null)    
-                logger.LogError(ex.Message,ex);
+                logger.LogError(ex, ex.Message);
             }
         }
     }

@@ -5,6 +5,7 @@
  * datagram.
  */
 using System;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -45,11 +46,11 @@ namespace Lantelin.Cloud.Core.Syslog
 
         public Client()
         {
-            // Binds to the first address in the host's own DNS entry with port 0, so the system
-            // picks a free port, and this address is also written into every message as the host
-            // field.
+            // Binds to the first IPv4 address in the host's own DNS entry (the first address if it
+            // has none) with port 0, so the system picks a free port, and this address is also
+            // written into every message as the host field.
             ipHostInfo = Dns.GetHostEntry(Dns.GetHostName());
-            ipAddress = ipHostInfo.AddressList[0];
+            ipAddress = Array.Find(ipHostInfo.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork) ?? ipHostInfo.AddressList[0];
             ipLocalEndPoint = new IPEndPoint(ipAddress, 0);
             udpClient = new UdpClientEx(ipLocalEndPoint);
         }
@@ -61,8 +62,7 @@ namespace Lantelin.Cloud.Core.Syslog
 
         public void Close()
         {
-            if (udpClient.IsActive)
-                udpClient.Close();
+            udpClient.Close();
         }
 
         public int Port
@@ -99,7 +99,7 @@ namespace Lantelin.Cloud.Core.Syslog
                 Int32 PRI = (message.Facility * 8) + message.Level;
                 string RFC3164 = String.Format("<{0}>{1} {2} {3}",
                     PRI,
-                    DateTime.Now.ToString("MMM dd HH:mm:ss"),
+                    DateTime.Now.ToString("MMM dd HH:mm:ss", CultureInfo.InvariantCulture),
                     ipLocalEndPoint.Address,
                     message.Text);
 

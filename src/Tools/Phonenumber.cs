@@ -19,12 +19,14 @@ namespace Lantelin.Cloud.Core.Tools
             bool IsInternational = phonenumber.StartsWith("+");
 
             var cleanedNumber = CleanNumber(phonenumber);
+            // A single leading zero marks a national number, which always gets the country code.
+            bool IsNational = cleanedNumber.StartsWith("0") && !cleanedNumber.StartsWith("00");
             // Leading zeros are dropped before the country code test, so 0049 also becomes 49.
             // Example with code 49: "0171 123" becomes 171123, then 49171123, then +49171123.
             cleanedNumber = cleanedNumber.TrimStart('0');
 
             // did not have county carrier code but it is not international - so add it
-            if (!IsInternational && !cleanedNumber.StartsWith(CountyCode))
+            if (!IsInternational && (IsNational || !cleanedNumber.StartsWith(CountyCode)))
             {
                 cleanedNumber = CountyCode + cleanedNumber;
             }
@@ -45,11 +47,12 @@ namespace Lantelin.Cloud.Core.Tools
             }
 
             var cleanedNumber = CleanNumber(phonenumber);
+            bool IsNational = cleanedNumber.StartsWith("0") && !cleanedNumber.StartsWith("00");
             cleanedNumber = cleanedNumber.TrimStart('0');
 
-            // This is a plain prefix test on the digits: "+49 171 123" becomes 49171123, loses the
-            // 49, and with the leading zero gives 0171123.
-            if (cleanedNumber.StartsWith(CountyCode))
+            // A number that is not already national loses its country code: "+49 171 123" becomes
+            // 49171123, loses the 49, and with the leading zero gives 0171123.
+            if (!IsNational && cleanedNumber.StartsWith(CountyCode))
             {
                 cleanedNumber = cleanedNumber.Remove(0, CountyCode.Length);
             }

@@ -19,6 +19,9 @@ namespace Lantelin.Cloud.Core.Tests
             Assert.Equal("0701234567", PhoneNumber.ConvertToNational("+46 70-123 45 67", "46"));
             Assert.Equal("701", PhoneNumber.ConvertToNational("0046701", "46", false));
             Assert.Equal("", PhoneNumber.ConvertToNational(null, "46"));
+            // An area code that begins with the country code's digits
+            Assert.Equal("+4646123456", PhoneNumber.ConvertToE164("046-12 34 56", "46"));
+            Assert.Equal("046123456", PhoneNumber.ConvertToNational("046-12 34 56", "46"));
         }
 
         [Theory]
@@ -118,6 +121,10 @@ namespace Lantelin.Cloud.Core.Tests
 
             await Assert.ThrowsAsync<TimeoutException>(() => TaskEx.WaitWhile(() => true, timeout: 50));
             await TaskEx.WaitWhile(() => true, timeout: 50, ThrowException: false);
+
+            Func<bool> failing = () => throw new InvalidOperationException();
+            await Assert.ThrowsAsync<InvalidOperationException>(() => TaskEx.WaitUntil(failing, timeout: 5000));
+            await Assert.ThrowsAsync<InvalidOperationException>(() => TaskEx.WaitWhile(failing, timeout: 5000));
         }
     }
 }
