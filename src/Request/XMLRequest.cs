@@ -268,7 +268,7 @@ namespace Lantelin.Cloud.Core.Request
         public void Parse(string data_text)
         {
             missing = "";
-            var kviK = new Dictionary<string, string>();
+            var keyValues = new Dictionary<string, string>();
             // A leading '?' is dropped and empty segments between '&' are skipped.
             foreach (var i in data_text.TrimStart('?').Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
@@ -279,13 +279,13 @@ namespace Lantelin.Cloud.Core.Request
                 {
                     // Dashes in keys become underscores to match property names; a repeated key
                     // keeps its last value.
-                    kviK[kvp[0].Trim().Replace("-", "_")] = HttpUtility.UrlDecode(kvp[1]).Trim();
+                    keyValues[kvp[0].Trim().Replace("-", "_")] = HttpUtility.UrlDecode(kvp[1]).Trim();
                 }
                 else
                 {
                     // Unlike the branch above, this key is neither trimmed nor has dashes
                     // replaced, so it may match no property.
-                    kviK[kvp[0].Trim()] = "";
+                    keyValues[kvp[0].Trim()] = "";
                 }
             }
             PropertyInfo[] modelProperties = GetType().GetProperties();
@@ -300,24 +300,24 @@ namespace Lantelin.Cloud.Core.Request
                         property.SetValue(this, "");
                     }
                 }
-                if (kviK.ContainsKey(property.Name))
+                if (keyValues.ContainsKey(property.Name))
                 {
                     string _val;
-                    if (kviK.TryGetValue(property.Name, out _val))
+                    if (keyValues.TryGetValue(property.Name, out _val))
                     {
                         property.SetValue(this, _val);
                     }
                     // Matched keys are removed so only unmatched ones remain for Others and
                     // missing.
-                    kviK.Remove(property.Name);
+                    keyValues.Remove(property.Name);
                 }
             }
 
             // Others shares this dictionary instance, not a copy.
-            Others = kviK;
-            foreach (string key in kviK.Keys)
+            Others = keyValues;
+            foreach (string key in keyValues.Keys)
             {
-                missing = missing + key + "=" + kviK[key] + ",";
+                missing = missing + key + "=" + keyValues[key] + ",";
             }
         }
         /// <summary>
@@ -327,11 +327,11 @@ namespace Lantelin.Cloud.Core.Request
         public void ParseJObject(JObject data_text)
         {
             missing = "";
-            var kviK = new Dictionary<string, string>();
+            var keyValues = new Dictionary<string, string>();
             foreach (var i in data_text)
             {
                 // Values are URL-decoded here too, so a '+' or '%xx' inside JSON text is changed.
-                kviK[i.Key.Replace("-", "_")] = HttpUtility.UrlDecode(i.Value.ToString()).Trim();
+                keyValues[i.Key.Replace("-", "_")] = HttpUtility.UrlDecode(i.Value.ToString()).Trim();
             }
             PropertyInfo[] modelProperties = GetType().GetProperties();
             foreach (PropertyInfo property in modelProperties)
@@ -340,20 +340,20 @@ namespace Lantelin.Cloud.Core.Request
                 {
                     property.SetValue(this, "");
                 }
-                if (kviK.ContainsKey(property.Name))
+                if (keyValues.ContainsKey(property.Name))
                 {
                     string _val;
-                    if (kviK.TryGetValue(property.Name, out _val))
+                    if (keyValues.TryGetValue(property.Name, out _val))
                     {
                         property.SetValue(this, _val);
                     }
-                    kviK.Remove(property.Name);
+                    keyValues.Remove(property.Name);
                 }
             }
 
-            foreach (string key in kviK.Keys)
+            foreach (string key in keyValues.Keys)
             {
-                missing = missing + key + "=" + kviK[key] + ",";
+                missing = missing + key + "=" + keyValues[key] + ",";
             }
         }
 
@@ -362,8 +362,8 @@ namespace Lantelin.Cloud.Core.Request
         /// </summary>
         public void ClearNull()
         {
-            var propertInformations = GetType().GetProperties();
-            foreach (PropertyInfo property in propertInformations)
+            var modelProperties = GetType().GetProperties();
+            foreach (PropertyInfo property in modelProperties)
             {
                 if (property.CanWrite && property.GetValue(this) == null)
                 {

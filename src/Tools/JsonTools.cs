@@ -39,14 +39,14 @@ namespace Lantelin.Cloud.Core.Tools
             JObject modifiedJObject = JObject.Parse(modified);
             JObject existingJObject = JObject.Parse(existing);
 
-            List<JProperty> xptProps = modifiedJObject.Properties().ToList();
+            List<JProperty> modifiedProps = modifiedJObject.Properties().ToList();
             // Pairs every existing property with every modified one and keeps only pairs with the
             // same path, so a property that appears on only one side produces no entry. Values are
             // compared as text, so a nested object counts as one field and any change inside it
             // reports the whole object. For example, {"Name":"a","Port":5060} against
             // {"Name":"b","Port":5060} gives one entry with Field Name, OldValue a and NewValue b.
             var updatedFields = (from existingProp in existingJObject.Properties().ToList()
-                                 from modifiedProp in xptProps
+                                 from modifiedProp in modifiedProps
                                  select new
                                  {
                                      existingProp = existingProp,
