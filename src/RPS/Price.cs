@@ -132,8 +132,8 @@ namespace Lantelin.Cloud.Core.RPS
                 if (value < 30)
                     return 30;
 
-                // Same value as ERROR, written as a literal; call values of 30 or more land here.
-                return 999;
+                // Call values of 30 or more have no tier.
+                return ERROR;
             }
 
 
